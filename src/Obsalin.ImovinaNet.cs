@@ -1,12 +1,10 @@
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.Core.DevToolsProtocolExtension;
 using Microsoft.Web.WebView2.WinForms;
 using Mapster;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Obsalin.Shared;
-using Serenity.Services;
 using Sunny.UI;
 using System;
 using System.ComponentModel;
@@ -263,7 +261,7 @@ namespace Obsalin
                 step = 25;
                 Browser.WebView.CoreWebView2.Navigate(hook);
 
-                var completed = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace(@"", ToolName);
+                var completed = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace("{ToolName}", ToolName);
 
                 AddLog(completed, @"쎎쎩쎡쎨", true);
                 ShowSuccessDialog(completed, true);
