@@ -22,7 +22,7 @@ public class RuleTests
     [Fact]
     public async Task FindElementSafeGivesNullForNoMatchAndForAnInvalidSelector()
     {
-        var browser = new BrowserControl();
+        var browser = Ui.Run(() => new BrowserControl());
         await browser.WebView.EnsureCoreWebView2Async();
         await browser.NavigateAndWaitAsync(Ui.Page("find", "<p id='a'>x</p>"), 10000);
         var driver = await browser.WebView.CoreWebView2.CreateDevToolsContextAsync();
