@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Obsalin;
 using Sunny.UI;
 using System;
 using System.IO;

@@ -1,4 +1,3 @@
-using Obsalin;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using Obsalin;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
