@@ -34,6 +34,10 @@ namespace Obsalin.Shared
         public string Interval { get { return _interval; } set { _interval = value; } }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _getList = "Get list";
+        public string GetList { get { return _getList; } set { _getList = value; } }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _getDetail = "Get detail";
         public string GetDetail { get { return _getDetail; } set { _getDetail = value; } }
 

@@ -132,7 +132,7 @@ namespace Obsalin
             LblOptions.Text = ctl.Options;
             IsSaveOnlyHasPhone.Text = ctl.IsSaveOnlyHasPhone;
             LblInterval.Text = ctl.Interval;
-            LblIntervalList.Text = ctl.GetDetail;
+            LblIntervalList.Text = ctl.GetList;
             LblIntervalNextPage.Text = ctl.NextPage;
             LblIntervalDetail.Text = ctl.GetDetail;
             LblSecond1.Text = ctl.Seconds;

@@ -259,7 +259,10 @@ namespace Obsalin
                 }
 
                 step = 25;
-                Browser.WebView.CoreWebView2.Navigate(hook);
+                if (string.IsNullOrEmpty(hook) == false)
+                {
+                    Browser.WebView.CoreWebView2.Navigate(hook);
+                }
 
                 var completed = Sunny.UI.BaseConfig<CT>.Current.Completed.Replace("{ToolName}", ToolName);
 
@@ -269,6 +272,9 @@ namespace Obsalin
             catch (Exception ex)
             {
                 AddLog($@"[{step}] {ex.Message}", @"攂攵攵攨攵", true);
+                StopScrape();
+                timerSaveSetting.Enabled = false;
+                SaveSession(false);
             }
         }
     }

@@ -88,6 +88,20 @@ public class JobTests : IDisposable
     }
 
     [Fact]
+    public void APageThatFailsEndsTheRunAndSavesIt()
+    {
+        string bad = Ui.Page("bad", "<h1 id='lblFichaImovel'>Shop</h1><div id='show-phone'></div>");
+        var tool = OpenTool(NewSession(bad, PageC));
+
+        Ui.Run(() => Ui.Click(tool, "BtnStart"));
+        Ui.Until(() => tool.Session.Logs.Any(l => l.Message.StartsWith("[7]")), 30);
+
+        Assert.False(tool.Session.IsProcessing);
+        Assert.True(Ui.Run(() => Ui.Find(tool, "BtnStart").Enabled));
+        Assert.Contains(JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile)).Logs, l => l.Message.StartsWith("[7]"));
+    }
+
+    [Fact]
     public void StopKeepsTheTargetsNotYetDone()
     {
         var tool = OpenTool(NewSession(PageA, PageC, PageB));
