@@ -5,39 +5,39 @@ namespace Obsalin
     public class AppSettings
   {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bm;
+    private string _phoneFormat;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bn;
+    private string _filterPhoneInitial;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bo;
+    private string _username;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bp;
+    private string _password;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool bq;
+    private bool _isSaveOnlyHasPhone;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int br;
+    private int _intervalListMin;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bs;
+    private int _intervalListMax;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bt;
+    private int _intervalNextPageMin;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bu;
+    private int _intervalNextPageMax;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bv;
+    private int _intervalDetailMin;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int bw;
+    private int _intervalDetailMax;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string bx;
+    private string _filterUrls;
 
     public string PhoneFormat
     {
       get
       {
-        return this.bm;
+        return this._phoneFormat;
       }
       set
       {
-        this.bm = value;
+        this._phoneFormat = value;
       }
     }
 
@@ -45,11 +45,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bn;
+        return this._filterPhoneInitial;
       }
       set
       {
-        this.bn = value;
+        this._filterPhoneInitial = value;
       }
     }
 
@@ -57,11 +57,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bo;
+        return this._username;
       }
       set
       {
-        this.bo = value;
+        this._username = value;
       }
     }
 
@@ -69,11 +69,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bp;
+        return this._password;
       }
       set
       {
-        this.bp = value;
+        this._password = value;
       }
     }
 
@@ -81,11 +81,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bq;
+        return this._isSaveOnlyHasPhone;
       }
       set
       {
-        this.bq = value;
+        this._isSaveOnlyHasPhone = value;
       }
     }
 
@@ -93,11 +93,11 @@ namespace Obsalin
     {
       get
       {
-        return this.br;
+        return this._intervalListMin;
       }
       set
       {
-        this.br = value;
+        this._intervalListMin = value;
       }
     }
 
@@ -105,11 +105,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bs;
+        return this._intervalListMax;
       }
       set
       {
-        this.bs = value;
+        this._intervalListMax = value;
       }
     }
 
@@ -117,11 +117,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bt;
+        return this._intervalNextPageMin;
       }
       set
       {
-        this.bt = value;
+        this._intervalNextPageMin = value;
       }
     }
 
@@ -129,11 +129,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bu;
+        return this._intervalNextPageMax;
       }
       set
       {
-        this.bu = value;
+        this._intervalNextPageMax = value;
       }
     }
 
@@ -141,11 +141,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bv;
+        return this._intervalDetailMin;
       }
       set
       {
-        this.bv = value;
+        this._intervalDetailMin = value;
       }
     }
 
@@ -153,11 +153,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bw;
+        return this._intervalDetailMax;
       }
       set
       {
-        this.bw = value;
+        this._intervalDetailMax = value;
       }
     }
 
@@ -165,11 +165,11 @@ namespace Obsalin
     {
       get
       {
-        return this.bx;
+        return this._filterUrls;
       }
       set
       {
-        this.bx = value;
+        this._filterUrls = value;
       }
     }
 

@@ -5,17 +5,17 @@ namespace Obsalin
     public class ImovinaNetUser
   {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private ImovinaNetUserData bz;
+    private ImovinaNetUserData _data;
 
     public ImovinaNetUserData Data
     {
       get
       {
-        return this.bz;
+        return this._data;
       }
       set
       {
-        this.bz = value;
+        this._data = value;
       }
     }
   }

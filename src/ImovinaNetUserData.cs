@@ -6,45 +6,45 @@ namespace Obsalin
     public class ImovinaNetUserData
   {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string ca;
+    private string _about;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cb;
+    private bool _anonymous;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cc;
+    private bool _hasPhone;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int cd;
+    private int _id;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private ImovinaNetUserImages[] ce;
+    private ImovinaNetUserImages[] _images;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cf;
+    private bool _isBanned;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cg;
+    private bool _isBusiness;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool ch;
+    private bool _isPhoneVisible;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string ci;
+    private string _language;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private object cj;
+    private object _locations;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string ck;
+    private string _name;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool cl;
+    private bool _nameProvided;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cm;
+    private string _phone;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private ImovinaNetShowroomAddress cn;
+    private ImovinaNetShowroomAddress _showroomAddress;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string co;
+    private string _verificationStatus;
 
     public string about
     {
       get
       {
-        return this.ca;
+        return this._about;
       }
       set
       {
-        this.ca = value;
+        this._about = value;
       }
     }
 
@@ -52,11 +52,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cb;
+        return this._anonymous;
       }
       set
       {
-        this.cb = value;
+        this._anonymous = value;
       }
     }
 
@@ -64,11 +64,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cc;
+        return this._hasPhone;
       }
       set
       {
-        this.cc = value;
+        this._hasPhone = value;
       }
     }
 
@@ -77,11 +77,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cd;
+        return this._id;
       }
       set
       {
-        this.cd = value;
+        this._id = value;
       }
     }
 
@@ -89,11 +89,11 @@ namespace Obsalin
     {
       get
       {
-        return this.ce;
+        return this._images;
       }
       set
       {
-        this.ce = value;
+        this._images = value;
       }
     }
 
@@ -101,11 +101,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cf;
+        return this._isBanned;
       }
       set
       {
-        this.cf = value;
+        this._isBanned = value;
       }
     }
 
@@ -113,11 +113,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cg;
+        return this._isBusiness;
       }
       set
       {
-        this.cg = value;
+        this._isBusiness = value;
       }
     }
 
@@ -125,11 +125,11 @@ namespace Obsalin
     {
       get
       {
-        return this.ch;
+        return this._isPhoneVisible;
       }
       set
       {
-        this.ch = value;
+        this._isPhoneVisible = value;
       }
     }
 
@@ -138,11 +138,11 @@ namespace Obsalin
     {
       get
       {
-        return this.ci;
+        return this._language;
       }
       set
       {
-        this.ci = value;
+        this._language = value;
       }
     }
 
@@ -150,11 +150,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cj;
+        return this._locations;
       }
       set
       {
-        this.cj = value;
+        this._locations = value;
       }
     }
 
@@ -163,11 +163,11 @@ namespace Obsalin
     {
       get
       {
-        return this.ck;
+        return this._name;
       }
       set
       {
-        this.ck = value;
+        this._name = value;
       }
     }
 
@@ -175,11 +175,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cl;
+        return this._nameProvided;
       }
       set
       {
-        this.cl = value;
+        this._nameProvided = value;
       }
     }
 
@@ -187,11 +187,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cm;
+        return this._phone;
       }
       set
       {
-        this.cm = value;
+        this._phone = value;
       }
     }
 
@@ -199,11 +199,11 @@ namespace Obsalin
     {
       get
       {
-        return this.cn;
+        return this._showroomAddress;
       }
       set
       {
-        this.cn = value;
+        this._showroomAddress = value;
       }
     }
 
@@ -211,11 +211,11 @@ namespace Obsalin
     {
       get
       {
-        return this.co;
+        return this._verificationStatus;
       }
       set
       {
-        this.co = value;
+        this._verificationStatus = value;
       }
     }
   }
