@@ -24,7 +24,7 @@ namespace Obsalin
         }
 
         /// <summary>Puts the account's lead total on the open menu, from whatever thread calls it.</summary>
-        public static void lbLeadTaskTotal(string account, string total)
+        public static void ShowLeadTotal(string account, string total)
         {
             FrmMenu menu = Current;
             if (menu == null || menu.IsDisposed)

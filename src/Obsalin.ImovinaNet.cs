@@ -211,7 +211,7 @@ namespace Obsalin
                             Session.LastUpdate = DateTime.Now;
                             SaveSession(false);
 
-                            FrmMenu.lbLeadTaskTotal(Account, Result.Datas.Count.ToString());
+                            FrmMenu.ShowLeadTotal(Account, Result.Datas.Count.ToString());
 
                             step = 27;
                             Invoke(new Action(() =>
